@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Plays the host's part: loads Menu, then reads the player's actions from standard input, one a
+/// line (a handler's name, "key Escape", "key Delete" or "wait S"), runs a frame after each and
+/// prints what came on (+name), what went off (-name) and each Text whose text changed.
+/// </summary>
+public static class Program
+{
+    public static void Main()
+    {
+        Dictionary<GameObject, (bool, string)> before = Snapshot();
+        Scenes.Start();
+        Changes(before);
+        string line;
+        while (!Host.quit && (line = Console.ReadLine()) != null)
+        {
+            before = Snapshot();
+            string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            KeyCode key;
+            float seconds;
+            if (words.Length == 2 && words[0] == "key" && Enum.TryParse(words[1], out key))
+            {
+                Host.Press(key);
+            }
+            else if (words.Length == 2 && words[0] == "wait" && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+            {
+                for (int frame = 1; frame < seconds * 60; frame++)
+                {
+                    Host.Frame();
+                }
+            }
+            else if (words.Length != 1 || !Scenes.Click(words[0]))
+            {
+                Console.WriteLine("unknown: " + line);
+                continue;
+            }
+            Host.Frame();
+            Changes(before);
+        }
+    }
+
+    static Dictionary<GameObject, (bool, string)> Snapshot()
+    {
+        return Host.objects.ToDictionary(gameObject => gameObject, gameObject => (gameObject.activeSelf, Text(gameObject)));
+    }
+
+    static string Text(GameObject gameObject)
+    {
+        Text text = gameObject.components.OfType<Text>().FirstOrDefault();
+        return text == null ? "" : text.text;
+    }
+
+    static void Changes(Dictionary<GameObject, (bool active, string text)> before)
+    {
+        foreach (var old in before.Where(pair => pair.Value.active && !Host.objects.Contains(pair.Key)))
+        {
+            Console.WriteLine("-" + old.Key.name);
+        }
+        foreach (GameObject gameObject in Host.objects)
+        {
+            (bool active, string text) old;
+            if (!before.TryGetValue(gameObject, out old))
+            {
+                old = (false, "");
+            }
+            if (old.active != gameObject.activeSelf)
+            {
+                Console.WriteLine((gameObject.activeSelf ? "+" : "-") + gameObject.name);
+            }
+            if (old.text != Text(gameObject))
+            {
+                Console.WriteLine(gameObject.name + ": " + Text(gameObject));
+            }
+        }
+    }
+}

@@ -1,0 +1,4 @@
+// Stand-in for the PowerTools library, which rotatObject and imageTile only name in a using.
+namespace PowerTools
+{
+}
