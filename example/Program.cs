@@ -14,7 +14,7 @@ public static class Program
 {
     public static void Main()
     {
-        Dictionary<GameObject, (bool, string)> before = Snapshot();
+        Dictionary<GameObject, (bool, string, string)> before = Snapshot();
         Scenes.Start();
         Changes(before);
         string line;
@@ -45,9 +45,9 @@ public static class Program
         }
     }
 
-    static Dictionary<GameObject, (bool, string)> Snapshot()
+    static Dictionary<GameObject, (bool, string, string)> Snapshot()
     {
-        return Host.objects.ToDictionary(gameObject => gameObject, gameObject => (gameObject.activeSelf, Text(gameObject)));
+        return Host.objects.ToDictionary(gameObject => gameObject, gameObject => (gameObject.activeSelf, Text(gameObject), Place(gameObject)));
     }
 
     static string Text(GameObject gameObject)
@@ -56,7 +56,19 @@ public static class Program
         return text == null ? "" : text.text;
     }
 
-    static void Changes(Dictionary<GameObject, (bool active, string text)> before)
+    static string Place(GameObject gameObject)
+    {
+        return Place(gameObject.transform.position, gameObject.transform.eulerAngles);
+    }
+
+    static string Place(Vector3 position, Vector3 turn)
+    {
+        return "at " + position + ", turned " + turn;
+    }
+
+    // Prints what came on or went off, each text that changed, and where a shown object moved or
+    // turned.
+    static void Changes(Dictionary<GameObject, (bool active, string text, string place)> before)
     {
         foreach (var old in before.Where(pair => pair.Value.active && !Host.objects.Contains(pair.Key)))
         {
@@ -64,10 +76,10 @@ public static class Program
         }
         foreach (GameObject gameObject in Host.objects)
         {
-            (bool active, string text) old;
+            (bool active, string text, string place) old;
             if (!before.TryGetValue(gameObject, out old))
             {
-                old = (false, "");
+                old = (false, "", Place(new Vector3(), new Vector3()));
             }
             if (old.active != gameObject.activeSelf)
             {
@@ -76,6 +88,10 @@ public static class Program
             if (old.text != Text(gameObject))
             {
                 Console.WriteLine(gameObject.name + ": " + Text(gameObject));
+            }
+            if (gameObject.activeSelf && old.place != Place(gameObject))
+            {
+                Console.WriteLine(gameObject.name + " " + Place(gameObject));
             }
         }
     }
