@@ -8,7 +8,8 @@ using UnityEngine.UI;
 /// <summary>
 /// Plays the host's part: loads Menu, then reads the player's actions from standard input, one a
 /// line (a handler's name, "key Escape", "key Delete" or "wait S"), runs a frame after each and
-/// prints what came on (+name), what went off (-name) and each Text whose text changed.
+/// prints what came on (+name), what went off (-name), each Text whose text changed and where a
+/// shown object moved or turned.
 /// </summary>
 public static class Program
 {
@@ -47,18 +48,18 @@ public static class Program
 
     static Dictionary<GameObject, (bool, string, string)> Snapshot()
     {
-        return Host.objects.ToDictionary(gameObject => gameObject, gameObject => (gameObject.activeSelf, Text(gameObject), Place(gameObject)));
+        return Host.objects.ToDictionary(gameObject => gameObject, State);
+    }
+
+    static (bool active, string text, string place) State(GameObject gameObject)
+    {
+        return (gameObject.activeSelf, Text(gameObject), Place(gameObject.transform.position, gameObject.transform.eulerAngles));
     }
 
     static string Text(GameObject gameObject)
     {
         Text text = gameObject.components.OfType<Text>().FirstOrDefault();
         return text == null ? "" : text.text;
-    }
-
-    static string Place(GameObject gameObject)
-    {
-        return Place(gameObject.transform.position, gameObject.transform.eulerAngles);
     }
 
     static string Place(Vector3 position, Vector3 turn)
@@ -76,22 +77,22 @@ public static class Program
         }
         foreach (GameObject gameObject in Host.objects)
         {
-            (bool active, string text, string place) old;
+            (bool active, string text, string place) old, now = State(gameObject);
             if (!before.TryGetValue(gameObject, out old))
             {
                 old = (false, "", Place(new Vector3(), new Vector3()));
             }
-            if (old.active != gameObject.activeSelf)
+            if (old.active != now.active)
             {
-                Console.WriteLine((gameObject.activeSelf ? "+" : "-") + gameObject.name);
+                Console.WriteLine((now.active ? "+" : "-") + gameObject.name);
             }
-            if (old.text != Text(gameObject))
+            if (old.text != now.text)
             {
-                Console.WriteLine(gameObject.name + ": " + Text(gameObject));
+                Console.WriteLine(gameObject.name + ": " + now.text);
             }
-            if (gameObject.activeSelf && old.place != Place(gameObject))
+            if (now.active && old.place != now.place)
             {
-                Console.WriteLine(gameObject.name + " " + Place(gameObject));
+                Console.WriteLine(gameObject.name + " " + now.place);
             }
         }
     }
