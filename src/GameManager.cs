@@ -123,7 +123,8 @@ public class GameManager : MonoBehaviour {
         print(CompletePanel.activeSelf);
         print(LevelManager.Instance.Remainingtime + "time");
         // Remaining seconds set the band: above 15 gives 300 coins and three stars, above 10 gives
-        // 200 and two, above 5 gives 100 and one. At 5 or less, nothing is added, saved or shown.
+        // 200 and two, above 5 gives 100 and one. At 5 or less, nothing is added or saved, and the
+        // stars and win panels are hidden.
         if (LevelManager.Instance.Remainingtime > 15f)
         {
             UNLOCKLevel.Instance.coins01 = UNLOCKLevel.Instance.coins01 + 300;
@@ -164,6 +165,15 @@ public class GameManager : MonoBehaviour {
             win2.SetActive(false);
             win1.SetActive(true);
 
+        }
+        else
+        {
+            threestar.SetActive(false);
+            twostar.SetActive(false);
+            onestar.SetActive(false);
+            win3.SetActive(false);
+            win2.SetActive(false);
+            win1.SetActive(false);
         }
 
     }
@@ -250,8 +260,9 @@ public class GameManager : MonoBehaviour {
     {
         CompletePanel.SetActive(false);
         GamePanel.SetActive(true);
-        // levelNum + 2 names the next level's method, so levelNum 4 calls Level6OnClick.
-        Invoke("Level" + (levelNum + 2) + "OnClick", 0.01f);
+        // Names the next level's method, so levelNum 4 calls Level6OnClick; after the last level,
+        // levelNum 23, it wraps to Level1OnClick.
+        Invoke("Level" + ((levelNum + 1) % 24 + 1) + "OnClick", 0.01f);
         Time.timeScale = 1f;
         AudioListener.pause = false;
 

@@ -266,6 +266,9 @@ public class JobTests : GameTest
         (Time.timeScale, AudioListener.pause) = (0f, true);
         Swaps("Next", "LevelDESC GamePanel", "CompletePanel");
         Assert.Equal((3, 1f, false), (Game.levelNum, Time.timeScale, AudioListener.pause));
+        Click("Level24OnClick");
+        Swaps("Next", "LevelDESC GamePanel", "CompletePanel");
+        Assert.Equal(0, Game.levelNum);
         Swaps("ContinuONclick", "LevelPanel", "CompletePanel FailedPanel");
 
         PlayerPrefs.SetInt("Coins", 700);

@@ -33,7 +33,7 @@ public class RuleTests : GameTest
         LevelManager.Instance.Remainingtime = timeLeft;
         Game.Reward();
         Assert.Equal(coins, PlayerPrefs.GetInt("Coins"));
-        Seen(stars == "" ? all : stars, stars == "" ? "" : string.Join(" ", all.Split(' ').Except(stars.Split(' '))));
+        Seen(stars, string.Join(" ", all.Split(' ').Except(stars.Split(' '))));
     }
 
     [Fact]
