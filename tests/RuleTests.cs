@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules the jobs rest on: rewards, unlocking, losing once, prices, waypoints and hull edges.
+/// The rules that play rests on: rewards, unlocking, losing once, prices, waypoints and hull edges.
 /// </summary>
 public class RuleTests : GameTest
 {

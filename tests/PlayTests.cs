@@ -6,12 +6,12 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test for each job of the game, numbered as the list of jobs numbers them.
+/// One test for each thing the game does, from the menu through a level to the ads.
 /// </summary>
-public class JobTests : GameTest
+public class PlayTests : GameTest
 {
     [Fact]
-    public void Job01_MenuStartsFromSavedProgress()
+    public void MenuStartsFromSavedProgress()
     {
         PlayerPrefs.SetInt("Coins", 1500);
         PlayerPrefs.SetInt("UnlockedLevels", 3);
@@ -30,7 +30,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job02_MenuPagesSwap()
+    public void MenuPagesSwap()
     {
         Scenes.Start();
         Time.timeScale = 0f;
@@ -48,7 +48,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job03_WeaponPagesSetGunNumber()
+    public void WeaponPagesSetGunNumber()
     {
         Scenes.Start();
         string[] steps = { "AOR1 Weaponpl2 Weaponpl1 1", "AOR2 Weaponpl1 Weaponpl2 0", "AOR3 Weaponpl3 Weaponpl2 2",
@@ -61,7 +61,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job04_BuyingGunsSpendsSavedCoins()
+    public void BuyingGunsSpendsSavedCoins()
     {
         PlayerPrefs.SetInt("Coins", 8600);
         Scenes.Start();
@@ -74,7 +74,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job05_SoundButtonsPauseAudio()
+    public void SoundButtonsPauseAudio()
     {
         Scenes.Start();
         Swaps("SoundOFFON", "OFFc ON", "OFF ONc");
@@ -84,7 +84,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job06_QualityButtonsSwapLooks()
+    public void QualityButtonsSwapLooks()
     {
         Scenes.Start();
         Swaps("lOWON", "LOWc MEDIUM HIGH", "LOW MEDIUMc HIGHc");
@@ -93,7 +93,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job07_BackKeyLeavesEachPanel()
+    public void BackKeyLeavesEachPanel()
     {
         Scenes.Start();
         Key(KeyCode.Escape);
@@ -109,7 +109,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job08_QuitNoReturnsAndQuitYesEndsTheProgram()
+    public void QuitNoReturnsAndQuitYesEndsTheProgram()
     {
         Scenes.Start();
         Key(KeyCode.Escape);
@@ -126,7 +126,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job09_MoreGamesAndShare()
+    public void MoreGamesAndShare()
     {
         Scenes.Start();
         Assert.Contains("OpenURL: https://play.google.com/store/apps/developer?id=Sample%20Studio", Output(() => Click("MoreGames")));
@@ -135,7 +135,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job10_DeleteKeyWipesProgress()
+    public void DeleteKeyWipesProgress()
     {
         PlayerPrefs.SetInt("Coins", 500);
         PlayerPrefs.SetInt("UnlockedLevels", 4);
@@ -147,7 +147,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job11_ChoosingALevelSetsItUp()
+    public void ChoosingALevelSetsItUp()
     {
         Scenes.Start();
         for (int level = 1; level <= 24; level++)
@@ -167,7 +167,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job12_StartingALevelLoadsIt()
+    public void StartingALevelLoadsIt()
     {
         Scenes.Start();
         Click("Level2OnClick");
@@ -188,7 +188,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job13_TutorialStepsThenTheClockRuns()
+    public void TutorialStepsThenTheClockRuns()
     {
         Play(1, firstPlay: true);
         Click("T1");
@@ -208,7 +208,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job14_TheClockRunsOutAndTheLevelFails()
+    public void TheClockRunsOutAndTheLevelFails()
     {
         Play(1);
         Wait(1);
@@ -221,7 +221,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job15_HittingEveryBottleWinsTheLevel()
+    public void HittingEveryBottleWinsTheLevel()
     {
         Play(1);
         for (int bottle = 0; bottle < 4; bottle++)
@@ -240,7 +240,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job16_PauseStopsTimeAndResumeRestoresIt()
+    public void PauseStopsTimeAndResumeRestoresIt()
     {
         Play(1);
         Assert.Contains("no ad ready", Output(() => Click("Paused")));
@@ -254,7 +254,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job17_AfterALevel()
+    public void AfterALevelReloadNextContinueOrGoHome()
     {
         Play(3);
         Game.BulletNum = 0;
@@ -286,7 +286,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job18_BottleMovesAlongItsWaypoints()
+    public void BottleMovesAlongItsWaypoints()
     {
         Play(1);
         Transform bottle = Find("bottle").transform;
@@ -298,7 +298,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job19_ObjectTurnsAboutX()
+    public void ObjectTurnsAboutX()
     {
         Play(1);
         Transform wheel = Find("wheel").transform;
@@ -308,7 +308,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job20_ConvexHullIsCounterClockwise()
+    public void ConvexHullIsCounterClockwise()
     {
         Vector2[] points = { new Vector2(2, 2), new Vector2(1, 1), new Vector2(0, 2), new Vector2(2, 0), new Vector2(0, 0) };
         Vector2[] hull = Hull2D.ChainHull2D(points);
@@ -323,7 +323,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job21_AdsShowOnlyWhenOneIsReady()
+    public void AdsShowOnlyWhenOneIsReady()
     {
         Scenes.Start();
         string output = Output(AdsManager.Instance.ShowUnityAdmobHeyzap);
